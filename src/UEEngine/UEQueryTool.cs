@@ -1,7 +1,3 @@
-using FakeBattle;
-using FogPathfinding;
-using ProtoBuf.Meta;
-using ThreeInMaze;
 using UnityEngine;
 
 namespace UEEngine

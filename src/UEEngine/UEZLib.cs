@@ -16,7 +16,8 @@ namespace UEEngine
             // the write throws. The method returns GZ_OK every time it returns; any failure comes
             // out as an exception.
             MemoryStream msDest = new MemoryStream(dest);
-            ZOutputStream outStream = new ZOutputStream(msDest);
+            // Level -1 is zlib's default; the one-argument form would inflate.
+            ZOutputStream outStream = new ZOutputStream(msDest, -1);
 
             MemoryStream msSource = new MemoryStream(source);
             try

@@ -1,0 +1,6 @@
+/// <summary>
+/// The rename dialog.
+/// </summary>
+public class DlgChangeName : DlgPanel
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The fatigue clearing dialog.
+/// </summary>
+public class DlgFatigueClear : DlgPanel
+{
+}

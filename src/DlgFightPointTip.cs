@@ -1,0 +1,6 @@
+/// <summary>
+/// The fight power tips.
+/// </summary>
+public class DlgFightPointTip : DlgPanel
+{
+}

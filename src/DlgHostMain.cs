@@ -1,0 +1,6 @@
+/// <summary>
+/// The host's main dialog.
+/// </summary>
+public class DlgHostMain : DlgPanel
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// One cell of a DlgScrollView.
+/// </summary>
+public class DlgScrollCell : DlgGridCell
+{
+}

@@ -1,0 +1,7 @@
+namespace UEEngine
+{
+    public enum UEZLibError
+    {
+        GZ_OK,
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The chat channels a message can be sent on.
+/// </summary>
+public enum USER_CHANNEL_TYPE
+{
+    CROSS,
+}
