@@ -4,7 +4,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts as the example does: the prefabs registered, a new UEGame, and empty records
+/// Each test starts on an empty scene as the example does: the prefabs registered, a new UEGame, and empty records
 /// in the server and voice stand-ins.
 /// </summary>
 public abstract class GameTest
@@ -13,6 +13,7 @@ public abstract class GameTest
 
     protected GameTest()
     {
+        Host.UnloadScene();
         Scene.BuildPrefabs();
         mGame = Scene.StartGame();
         GameServer.Received.Clear();

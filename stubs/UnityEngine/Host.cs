@@ -20,9 +20,31 @@ namespace UnityEngine
                     {
                         if (component is MonoBehaviour)
                         {
-                            Call(component, "Update");
+                            // As in Unity, an exception in one Update is logged and the frame goes on.
+                            try
+                            {
+                                Call(component, "Update");
+                            }
+                            catch (Exception e)
+                            {
+                                Debug.LogError(e);
+                            }
                         }
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Destroys every GameObject, as loading a new scene does.
+        /// </summary>
+        public static void UnloadScene()
+        {
+            foreach (GameObject go in GameObject.sAll.ToArray())
+            {
+                if (go.transform.parent == null)
+                {
+                    Object.Destroy(go);
                 }
             }
         }
