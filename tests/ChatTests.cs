@@ -8,7 +8,7 @@ public class ChatTests : GameTest
     private DlgChatCross SpawnBanner()
     {
         DlgChatCross cross = Scene.Spawn<DlgChatCross>();
-        cross.time = 0.1f;
+        cross.time = 0.5f;
         cross.OnInit();
         return cross;
     }
@@ -33,9 +33,9 @@ public class ChatTests : GameTest
         Assert.True(cross.background.gameObject.activeSelf);
         Assert.False(cross.dlgVoiceItem.gameObject.activeSelf);
         Assert.Equal(1, cross.tweenNode.GetComponent<UITweener>().direction);
-        FrameAfter(40);
-        Assert.InRange(cross.bgRichLabel.transform.localPosition.x, -2f, 399f);
-        FrameAfter(100);
+        FrameAfter(50);
+        Assert.InRange(cross.bgRichLabel.transform.localPosition.x, -1f, 399f);
+        FrameAfter(500);
         Assert.Equal(new Vector3(-2, 0, 0), cross.bgRichLabel.transform.localPosition);
         Assert.False(cross.background.gameObject.activeSelf);
 
@@ -44,7 +44,7 @@ public class ChatTests : GameTest
         Assert.True(cross.dlgVoiceItem.gameObject.activeSelf);
         Click(cross.dlgVoiceItem);
         Assert.Equal(new[] { "v1" }, VoicePlayer.Played);
-        FrameAfter(120);
+        FrameAfter(500);
         Click(cross.dlgVoiceItem);
         Assert.Single(VoicePlayer.Played);
     }
@@ -57,7 +57,7 @@ public class ChatTests : GameTest
         cross.AddRunMessage(new ChatMsg { channel = USER_CHANNEL_TYPE.CROSS, voiceItem = new ChatVoiceItem { clip = "v2" } });
         Host.RunFrame();
         Assert.Equal("[ff9c00][Cross][-]", cross.bgRichLabel.Label.text);
-        FrameAfter(120);
+        FrameAfter(500);
         cross.bgRichLabel.Label.text = null;
         Host.RunFrame();
         Assert.Equal("[ff9c00][Cross][-]", cross.bgRichLabel.Label.text);

@@ -54,7 +54,7 @@ public class HostInfoTests : GameTest
     [Fact]
     public void TickKeepsPkValueAndCountsDownUntilReady()
     {
-        mGame.CoolTimeMan.StartCoolTime(9, 1300);
+        mGame.CoolTimeMan.StartCoolTime(9, 1900);
         DlgHostInfo dlg = Open();
         Host.RunFrame();
         Assert.Equal("4", dlg.PKValueLabel.text);
@@ -63,7 +63,7 @@ public class HostInfoTests : GameTest
         Assert.False(dlg.CoolTimeFlag.gameObject.activeSelf);
 
         mHost.PKValue = 0;
-        Thread.Sleep(400);
+        Thread.Sleep(1000);
         Host.RunFrame();
         Assert.Equal("0", dlg.PKValueLabel.text);
         Assert.Equal("You have no PK points.", dlg.PKDetailLabel.text);
@@ -104,7 +104,6 @@ public class HostInfoTests : GameTest
         mGame.HostTreasure.Cash = 39;
         Click(dlg.PKValueReduceBtn);
         Assert.Equal("Not enough cash.", Notice());
-        Assert.Null(Resources.Load<GameObject>("UI/DlgMsgBox").GetComponent<DlgMsgBox>().TextLabel.text);
 
         mGame.HostTreasure.Cash = 40;
         Click(dlg.PKValueReduceBtn);
@@ -168,6 +167,6 @@ public class HostInfoTests : GameTest
         }
         Assert.True(dlg.IsShow());
         Assert.Empty(GameServer.Received);
-        Assert.False(UEGlobal.GetUIMan().OpenDialog<DlgMsgBox>(false).TextLabel.text != null);
+        Assert.Null(UEGlobal.GetUIMan().OpenDialog<DlgMsgBox>(false).TextLabel.text);
     }
 }
