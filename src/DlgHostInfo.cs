@@ -683,9 +683,9 @@ public class DlgHostInfo : DlgPanel
                 // Slot 9 must stay the same slot that OnKillChange checks, or the countdown shown
                 // here and the click check would disagree.
                 UEHostCoolTime.CoolTime curTime = coolTimeMan.GetCoolTime(9);
-                // The switch counts as ready only when the slot exists and its time is exactly
-                // zero; a missing slot keeps the label counting.
-                if (curTime != null && curTime.CurTime == 0)
+                // The switch counts as ready when the slot is missing or its time is zero, as
+                // OnKillChange lets the switch through in both cases.
+                if (curTime == null || curTime.CurTime == 0)
                 {
                     readyChange = true;
                 }

@@ -25,15 +25,13 @@ class DlgInstanceDPSRankCell : DlgScrollCell
         if (TeamDPS == null || PlayerDPS == null) return;
         if (UEGlobal.GetDungeon() == null) return;
 
-        // Read before the count check, so an empty battleInfos list throws here even when count is
-        // 0.
-        long maxHarm = UEGlobal.GetDungeon().battleInfos[0].damage;
-        long allharm = UEGlobal.GetDungeon().allDamage;
-
         if (count == 0)
         {
             return;
         }
+
+        long maxHarm = UEGlobal.GetDungeon().battleInfos[0].damage;
+        long allharm = UEGlobal.GetDungeon().allDamage;
         
         if (count == 1)//just one player
         {

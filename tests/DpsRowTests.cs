@@ -12,6 +12,7 @@ public class DpsRowTests : GameTest
     [Fact]
     public void SoloRowShowsDamagePerSecond()
     {
+        Scene.Spawn<DlgInstanceDPSRankCell>().Init(new UEDungeon.BattleInfo(), 0, 0);
         mGame.PlayerNames[7] = "Ilsa";
         mGame.Dungeon.used_time_Battle = 3;
         mGame.Dungeon.battleInfos.Add(new UEDungeon.BattleInfo { roleid = 7, prof = 2, gender = 1, damage = 1000 });

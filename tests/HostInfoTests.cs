@@ -54,8 +54,10 @@ public class HostInfoTests : GameTest
     [Fact]
     public void TickKeepsPkValueAndCountsDownUntilReady()
     {
-        mGame.CoolTimeMan.StartCoolTime(9, 1900);
         DlgHostInfo dlg = Open();
+        Host.RunFrame();
+        Assert.True(dlg.CoolTimeFlag.gameObject.activeSelf);
+        mGame.CoolTimeMan.StartCoolTime(9, 1900);
         Host.RunFrame();
         Assert.Equal("4", dlg.PKValueLabel.text);
         Assert.Equal("PK points lower your reputation.", dlg.PKDetailLabel.text);
