@@ -289,7 +289,7 @@ public class DlgHostInfo : DlgPanel
 
         RefreshPVPModel();
 
-        ShowFatigueInfo((int)UEPlayerUtil.GetFatigueLevel(host.Fatigue), host.Fatigue);
+        ShowFatigueInfo(UEPlayerUtil.GetFatigueLevel(host.Fatigue), host.Fatigue);
 
         if (_adventureStarGrid != null)
         {
@@ -437,7 +437,7 @@ public class DlgHostInfo : DlgPanel
             return;
         }
 
-        DlgFightPointTip dlg = UEGlobal.GetUIMan().OpenDialog<DlgFightPointTip>(false);
+        UEGlobal.GetUIMan().OpenDialog<DlgFightPointTip>(false);
     }
 
     void VipBtnClick()
@@ -532,7 +532,7 @@ public class DlgHostInfo : DlgPanel
             return;
         }
 
-        DlgChangeName dlg = UEGlobal.GetUIMan().OpenDialog<DlgChangeName>(false);
+        UEGlobal.GetUIMan().OpenDialog<DlgChangeName>(false);
     }
 
     void OnAdventureClick()
@@ -637,7 +637,7 @@ public class DlgHostInfo : DlgPanel
         UEGlobal.GetUIMan().CloseDialog<DlgHostMain>();
         UEGlobal.GetUIMan().CloseDialog<DlgHostInfo>();
 
-        DlgFatigueClear dlg = UEGlobal.GetUIMan().OpenDialog<DlgFatigueClear>(false);
+        UEGlobal.GetUIMan().OpenDialog<DlgFatigueClear>(false);
     }
 
     /// <summary>
