@@ -64,12 +64,10 @@ class DlgInstanceDPSRankCell : DlgScrollCell
         }
 
         string name = UEGlobal.GetPlayerName(info.roleid, false);
-        int prof = info.prof;
-        int gender = info.gender;
         if (playerName != null) playerName.text = name;
         // index is zero-based; rank shown starts at 1.
         if (rankLabel != null) rankLabel.text = (index + 1).ToString();
-        if (prop != null) UEUITools.SetSpriteName(prop, UEPlayerUtil.GetHeadIcon(prof, gender), UEUITools.SpriteSetType.None);
+        if (prop != null) UEUITools.SetSpriteName(prop, UEPlayerUtil.GetHeadIcon(info.prof, info.gender), UEUITools.SpriteSetType.None);
         if (harmProgress != null)
         {
             // Fraction of the first entry's damage, so the top row fills the bar when battleInfos
